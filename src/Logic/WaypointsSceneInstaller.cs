@@ -1,0 +1,29 @@
+using ElleLia.VF.Terrain.Waypoints.Data;
+using System.Collections.Generic;
+using UnityEngine;
+using Zenject;
+
+
+namespace ElleLia.VF.Terrain.Waypoints.Logic
+{
+    internal class WaypointsSceneInstaller : MonoInstaller
+    {
+        [SerializeField]
+        private List<WaypointData> _waypointsDatas;
+
+
+        public override void InstallBindings()
+        {
+            // Copied to an array because the manager constructor takes WaypointData[].
+            WaypointData[] waypointDatas = _waypointsDatas.ToArray();
+
+            // NonLazy builds the manager during installation, so registration happens even if
+            // nothing injects it.
+            Container.Bind<IWaypointsSceneManager>()
+                .To<WaypointsSceneManager>()
+                .AsSingle()
+                .WithArguments(waypointDatas)
+                .NonLazy();
+        }
+    }
+}
