@@ -1,0 +1,12 @@
+using ElleLia.Core.Architecture.Data;
+using UnityEngine;
+
+
+namespace ElleLia.Core.Architecture.Logic
+{
+    public class ProjectContainer : MonoBehaviour
+    {
+        [field: SerializeField]
+        public DatabasesSO Databases { get; set; }
+    }
+}
