@@ -14,15 +14,13 @@ namespace ElleLia.VF.Terrain.Waypoints.Logic
 
         public override void InstallBindings()
         {
-            // Copied to an array because the manager constructor takes WaypointData[].
-            WaypointData[] waypointDatas = _waypointsDatas.ToArray();
-
             // NonLazy builds the manager during installation, so registration happens even if
-            // nothing injects it.
+            // nothing injects it. The list is copied to an array because the manager constructor
+            // takes WaypointData[].
             Container.Bind<IWaypointsSceneManager>()
                 .To<WaypointsSceneManager>()
                 .AsSingle()
-                .WithArguments(waypointDatas)
+                .WithArguments(_waypointsDatas.ToArray())
                 .NonLazy();
         }
     }
